@@ -20,7 +20,7 @@ namespace WatchFlashStudio
             var clicks = 0;
             ActionTile tile = null;
             tile = new ActionTile(glyph, accent, title, "Not clicked yet", delegate { tile.Detail = "Clicks: " + ++clicks; });
-            tile.SetBounds(12, top, 400, 58);
+            tile.SetBounds(12, top, 400, tile.Height);
             tile.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
             form.Controls.Add(tile);
         }
